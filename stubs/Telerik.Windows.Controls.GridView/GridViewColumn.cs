@@ -2,6 +2,7 @@
 // the members that src/ calls.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Windows.Controls;
 using System.Windows.Data;
@@ -88,14 +89,16 @@ namespace Telerik.Windows.Controls
     public class GridViewColumnCollection : ObservableCollection<GridViewColumn>
     {
         /// <summary>
-        /// Adds each of the given columns.
+        /// Adds each of the given columns, with one change notice for all of them.
         /// </summary>
         public void AddRange(IEnumerable<GridViewColumn> columns)
         {
             foreach (GridViewColumn column in columns)
             {
-                this.Add(column);
+                this.Items.Add(column);
             }
+
+            this.OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
         }
     }
 }
