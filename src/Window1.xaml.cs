@@ -105,9 +105,8 @@ namespace CustomSorting
         }
 
         /// <summary>
-        /// Replaces the grid's built-in sorting. The DataView is always sorted descending by the
-        /// clicked column, whatever state the header shows; only the indicator cycles None -&gt;
-        /// Ascending -&gt; Descending -&gt; None.
+        /// Replaces the grid's built-in sorting. The clicked header's indicator cycles None -&gt;
+        /// Ascending -&gt; Descending -&gt; None, and the DataView is sorted to match it.
         /// </summary>
         private void radGridView1_SortingRequested(object sender, SortingRequestedEventArgs e)
         {
@@ -119,9 +118,6 @@ namespace CustomSorting
             }
 
             DataView view = (DataView)this.radGridView1.ItemsSource;
-            // Builds a DataView sort expression from the column's UniqueName, so each UniqueName
-            // must match a column of the bound table, or setting Sort throws.
-            view.Sort = e.FieldDescriptor.UniqueName + " " + "DESC";
 
             if (e.SortOrder == SortingState.None)
             {
@@ -135,6 +131,11 @@ namespace CustomSorting
             {
                 e.SortOrder = SortingState.None;
             }
+
+            // Builds a DataView sort expression from the column's UniqueName and the new state, so
+            // each UniqueName must match a column of the bound table, or setting Sort throws; None
+            // clears the sort.
+            view.Sort = e.SortOrder == SortingState.None ? string.Empty : e.FieldDescriptor.UniqueName + " " + (e.SortOrder == SortingState.Ascending ? "ASC" : "DESC");
 
             // Stored so the next click can reset this header; the cast holds because every column
             // added here is a GridViewDataColumn.
